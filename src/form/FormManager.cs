@@ -59,7 +59,7 @@ namespace form
 
         protected override void Updated()
         {
-            main.AppData data = main.AppData.GetInstance();
+            main.AppData.GetInstance();
 
             // Modulo keeps the counter in 0 to int.MaxValue - 1, so it wraps to 0 instead of
             // overflowing negative.
